@@ -319,7 +319,7 @@ PlayerPrefs.SetInt("ads",5);
 		
 		if (GameObject.Find ("EnemyPack13")!=null&& GameObject.Find ("EnemyPack13").GetComponentsInChildren (typeof(CapsuleCollider)).Length == 0 && !isMovingEnemy [12]) {
 			
-			print ("Point 11:");
+			print ("Point 13:");
 			rotateController.SetActive (false);
 			fireButton.SetActive (false);
 			isMovingEnemy [12] = true;
@@ -334,7 +334,7 @@ PlayerPrefs.SetInt("ads",5);
 		
 		if (GameObject.Find ("EnemyPack14")!=null&& GameObject.Find ("EnemyPack14").GetComponentsInChildren (typeof(CapsuleCollider)).Length == 0 && !isMovingEnemy [13]) {
 			
-			print ("Point 13:");
+			print ("Point 14:");
 			rotateController.SetActive (false);
 			fireButton.SetActive (false);
 			isMovingEnemy [13] = true;
@@ -349,7 +349,7 @@ PlayerPrefs.SetInt("ads",5);
 		
 		if (GameObject.Find ("EnemyPack15")!=null&& GameObject.Find ("EnemyPack15").GetComponentsInChildren (typeof(CapsuleCollider)).Length == 0 && !isMovingEnemy [14]) {
 			
-			print ("Point 14:");
+			print ("Point 15:");
 			rotateController.SetActive (false);
 			fireButton.SetActive (false);
 			isMovingEnemy [14] = true;

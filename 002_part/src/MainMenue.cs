@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MainMenue : MonoBehaviour
+{
+	// Set by GameController when a level starts.
+	public static bool Adfirst;
+}
