@@ -27,7 +27,7 @@ public static class GameScene {
 		// Unity's inspector would wire the blank textures and the clips by field.
 		foreach (FieldInfo field in typeof(GameController).GetFields())
 			if (field.FieldType == typeof(Texture))
-				field.SetValue(game, new Texture(field.Name, 64, 64));
+				field.SetValue(game, new Texture(field.Name, 64));
 			else if (field.FieldType == typeof(AudioClip))
 				field.SetValue(game, new AudioClip(field.Name));
 		game.guiSkin = new GUISkin { customStyles = new GUIStyle[6] };

@@ -40,14 +40,13 @@ namespace UnityEngine {
 		public int fontSize;
 	}
 
-	// A blank placeholder: only its name and size.
+	// A blank placeholder: only its name and width.
 	public class Texture : Object {
-		public int width, height;
+		public int width;
 
-		public Texture(string name, int width, int height) {
+		public Texture(string name, int width) {
 			this.name = name;
 			this.width = width;
-			this.height = height;
 		}
 	}
 }
