@@ -121,6 +121,12 @@ public class GameControllerTests : Play {
 		Assert.Contains("LoadLevel 2", Debug.log);
 		Assert.Equal(100, GameController.maxHealth);
 		Assert.Equal(0, GameController.NUMBER_OF_ENEMY_KILL);
+		GameController.maxHealth = 81;
+		Engine.KeyDown(KeyCode.Escape);
+		Engine.Step();
+		Assert.True(GameController.isPause);
+		Assert.Equal(2, Count("PlayOneShot breath1Sound 5"));
+		GameController.isPause = false;
 		GameController.maxHealth = 0;
 		Engine.Step();
 		Engine.Tap(500, 750);

@@ -433,14 +433,18 @@ PlayerPrefs.SetInt("ads",5);
 				Application.LoadLevel (1);
 				isPause = false;
 				maxHealth = 100;
+				isHealthEnd = false;
+				isHealthFallStart = false;
 			}
 			
 			if (GUI.Button (new Rect (Screen.width * (0.63f), Screen.height * (0.65f), Screen.width * (0.17f), Screen.height * (0.17f)), restartGameTexture, guiSkin.customStyles [0])) {
-				// Only maxHealth, isPause and the kill count are reset for a restart. Every other
-				// static value carries into the reloaded scene.
+				// maxHealth, isPause, the health flags and the kill count are reset for a restart.
+				// Every other static value carries into the reloaded scene.
 				Application.LoadLevel (Application.loadedLevel);
 				maxHealth = 100;
 				isPause = false;
+				isHealthEnd = false;
+				isHealthFallStart = false;
 				NUMBER_OF_ENEMY_KILL = 0;
 			}
 			
@@ -461,6 +465,8 @@ PlayerPrefs.SetInt("ads",5);
 				Application.LoadLevel (1);
 				isPause = false;
 				maxHealth = 100;
+				isHealthEnd = false;
+				isHealthFallStart = false;
 			}
 			
 			if (GUI.Button (new Rect (Screen.width * (0.42f), Screen.height * (0.6f), Screen.width * (0.17f), Screen.height * (0.17f)), restartGameTexture, guiSkin.customStyles [0])) {
@@ -470,6 +476,8 @@ PlayerPrefs.SetInt("ads",5);
 				Application.LoadLevel (Application.loadedLevel);
 				isPause = false;
 				maxHealth = 100;
+				isHealthEnd = false;
+				isHealthFallStart = false;
 			}
 			
 			if (GUI.Button (new Rect (Screen.width * (0.67f), Screen.height * (0.6f), Screen.width * (0.17f), Screen.height * (0.17f)), resumeGameTexture, guiSkin.customStyles [0])) {
