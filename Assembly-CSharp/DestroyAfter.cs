@@ -3,7 +3,6 @@ using UnityEngine;
 public partial class DestroyAfter : MonoBehaviour {
 
     public DestroyAfter()
-        : base()
     {
         this.destroyAfter = 15f;
     }
@@ -11,6 +10,6 @@ public partial class DestroyAfter : MonoBehaviour {
     private void Start()
     {
         // The timer starts at Start, so the object lives destroyAfter seconds, 15 by default.
-        Object.Destroy((Object)this.gameObject, this.destroyAfter);
+        Object.Destroy(this.gameObject, this.destroyAfter);
     }
 }

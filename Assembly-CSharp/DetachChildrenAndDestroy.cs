@@ -7,7 +7,7 @@ public class DetachChildrenAndDestroy : MonoBehaviour {
     {
         // With no parent the children become roots; otherwise they move up to this object's
         // parent.
-        if ((Object)this.transform.parent == (Object)null)
+        if (this.transform.parent == null)
         {
             this.transform.DetachChildren();
         }
@@ -15,18 +15,12 @@ public class DetachChildrenAndDestroy : MonoBehaviour {
         {
             // Copy the children first, because reparenting them while iterating the transform
             // changes that collection.
-            List<Transform> list = new List<Transform>();
-            foreach (Transform transform in this.transform)
-                list.Add(transform);
-            using (List<Transform>.Enumerator enumerator = list.GetEnumerator())
-            {
-                while (enumerator.MoveNext())
-                {
-                    Transform current = enumerator.Current;
-                    current.parent = this.transform.parent;
-                }
-            }
+            List<Transform> children = new List<Transform>();
+            foreach (Transform child in this.transform)
+                children.Add(child);
+            foreach (Transform child in children)
+                child.parent = this.transform.parent;
         }
-        Object.Destroy((Object)this.gameObject);
+        Object.Destroy(this.gameObject);
     }
 }

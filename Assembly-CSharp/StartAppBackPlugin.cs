@@ -11,7 +11,7 @@ public class StartAppBackPlugin : MonoBehaviour {
     private void Update()
     {
         // Quit only when the wrapper reports it did not handle the back press.
-        if (Input.GetKeyUp(KeyCode.Escape) && !StartAppWrapper.onBackPressed(((Object)this.gameObject).name))
+        if (Input.GetKeyUp(KeyCode.Escape) && !StartAppWrapper.onBackPressed(this.gameObject.name))
         {
             exit();
         }
