@@ -77,7 +77,7 @@ public class GameController:MonoBehaviour
 	public virtual void Start ()
 	{
 		MainMenue.Adfirst=true;
-		for (var i = 0; i < 16; i++) {
+		for (var i = 0; i < isMovingEnemy.Length; i++) {
 			isMovingEnemy [i] = false;
 		}
 		startTime = 10f;
@@ -404,12 +404,11 @@ PlayerPrefs.SetInt("ads",5);
 			}
 			 
 			AudioListener.volume = 0;
-			int move = 60;
 			// The camera root is pitched to 60 degrees on every redraw while the game-over screen
 			// shows.
-			Vector3 camera = (GameObject.Find ("MainCameraRoot").transform.eulerAngles);
-			camera.x = move;
-			GameObject.Find ("MainCameraRoot").transform.eulerAngles = camera;
+			Vector3 cameraAngles = GameObject.Find ("MainCameraRoot").transform.eulerAngles;
+			cameraAngles.x = 60;
+			GameObject.Find ("MainCameraRoot").transform.eulerAngles = cameraAngles;
 			GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), stopGameTexture);
 			GUI.DrawTexture (new Rect (Screen.width * (0.15f), Screen.height * (0.33f), Screen.width * (0.34f), Screen.height * (0.35f)), xpStatsTexture);
 			GUI.Label (new Rect (Screen.width * (0.19f), Screen.height * (0.41f), Screen.width * (0.1f), Screen.height * (0.1f)), "Game Stats", guiSkin.customStyles [4]);
